@@ -425,8 +425,8 @@ namespace BriraDex
     }
 
     /// <summary>
-    /// Its events come from the _IAxisJoystickEvents source interface. It has no move events; axis
-    /// output is set through MapAxis and SetConfiguration.
+    /// Its events come from the _IAxisJoystickEvents source interface, moves and status changes
+    /// among them; axis output is set through MapAxis and SetConfiguration.
     /// </summary>
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
@@ -489,6 +489,10 @@ namespace BriraDex
         public virtual extern event _IAxisJoystickEvents_ButtonDownEventHandler ButtonDown;
 
         public virtual extern event _IAxisJoystickEvents_ButtonUpEventHandler ButtonUp;
+
+        public virtual extern event _IAxisJoystickEvents_JoystickMoveEventHandler JoystickMove;
+
+        public virtual extern event _IAxisJoystickEvents_StatusChangeEventHandler StatusChange;
 
         public virtual extern event _IAxisJoystickEvents_ErrorEventHandler Error;
     }

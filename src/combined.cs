@@ -13,6 +13,7 @@ namespace BriraDex {
         /// </summary>
         public _IAxisKeyPadEvents_ButtonDownEventHandler m_ButtonDownDelegate;
         public _IAxisKeyPadEvents_ButtonUpEventHandler m_ButtonUpDelegate;
+        public _IAxisKeyPadEvents_KeyPadAvailableEventHandler m_KeyPadAvailableDelegate;
         public _IAxisKeyPadEvents_ErrorEventHandler m_ErrorDelegate;
         /// <summary>
         /// Set from Advise and needed later for Unadvise. It stays zero until the sink is advised.
@@ -32,6 +33,11 @@ namespace BriraDex {
                 m_ButtonUpDelegate(device, button);
             }
         }
+        public void KeyPadAvailable(int device) {
+            if (m_KeyPadAvailableDelegate != null) {
+                m_KeyPadAvailableDelegate(device);
+            }
+        }
         public void Error(int device, int errorCode, string description) {
             if (m_ErrorDelegate != null) {
                 m_ErrorDelegate(device, errorCode, description);
@@ -45,6 +51,7 @@ namespace BriraDex {
             m_dwCookie = 0;
             m_ButtonDownDelegate = null;
             m_ButtonUpDelegate = null;
+            m_KeyPadAvailableDelegate = null;
             m_ErrorDelegate = null;
         }
     }
@@ -145,6 +152,46 @@ namespace BriraDex {
                     for (int i = 0; i < count; i++) {
                         _IAxisKeyPadEvents_SinkHelper sink = (_IAxisKeyPadEvents_SinkHelper)m_aEventSinkHelpers[i];
                         if (sink.m_ButtonUpDelegate != null && sink.m_ButtonUpDelegate.Equals(value)) {
+                            m_aEventSinkHelpers.RemoveAt(i);
+                            m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                            // The sink removed was the last one, so the connection point is
+                            // released and the next add calls Init again.
+                            if (count <= 1) {
+                                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                                m_ConnectionPoint = null;
+                                m_aEventSinkHelpers = null;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+        }
+        public event _IAxisKeyPadEvents_KeyPadAvailableEventHandler KeyPadAvailable {
+            add {
+                lock (this) {
+                    if (m_ConnectionPoint == null) {
+                        Init();
+                    }
+                    // Same pattern as ButtonDown: one sink per handler, with only the
+                    // KeyPadAvailable delegate set.
+                    _IAxisKeyPadEvents_SinkHelper sink = new _IAxisKeyPadEvents_SinkHelper();
+                    int cookie = 0;
+                    m_ConnectionPoint.Advise(sink, out cookie);
+                    sink.m_dwCookie = cookie;
+                    sink.m_KeyPadAvailableDelegate = value;
+                    m_aEventSinkHelpers.Add(sink);
+                }
+            }
+            remove {
+                lock (this) {
+                    if (m_aEventSinkHelpers == null) {
+                        return;
+                    }
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++) {
+                        _IAxisKeyPadEvents_SinkHelper sink = (_IAxisKeyPadEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if (sink.m_KeyPadAvailableDelegate != null && sink.m_KeyPadAvailableDelegate.Equals(value)) {
                             m_aEventSinkHelpers.RemoveAt(i);
                             m_ConnectionPoint.Unadvise(sink.m_dwCookie);
                             // The sink removed was the last one, so the connection point is
