@@ -64,7 +64,7 @@ namespace BriraDex
                             _IAxisJogDialEvents_SinkHelper sinkHelper = (_IAxisJogDialEvents_SinkHelper)m_aEventSinkHelpers[i];
                             // Delegate equality compares target and method, so an equal but
                             // separately created delegate also matches.
-                            if (((sinkHelper.m_ButtonDownDelegate != null) && sinkHelper.m_ButtonDownDelegate.Equals(value)))
+                            if (sinkHelper.m_ButtonDownDelegate != null && sinkHelper.m_ButtonDownDelegate.Equals(value))
                             {
                                 // The entry leaves the list before Unadvise runs, so it is gone
                                 // even if Unadvise throws.
@@ -73,9 +73,9 @@ namespace BriraDex
                                 // A count of 1 means this was the last sink of any event kind. For
                                 // example, with two ButtonDown handlers and one Error handler the
                                 // count is 3, and the connection point is kept.
-                                if ((count == 1))
+                                if (count == 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((m_ConnectionPoint));
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     // Clearing both fields makes the next add run Init again
                                     // against the container.
                                     m_ConnectionPoint = null;
@@ -130,13 +130,13 @@ namespace BriraDex
                         for (int i = 0; i < count; i++)
                         {
                             _IAxisJogDialEvents_SinkHelper sinkHelper = (_IAxisJogDialEvents_SinkHelper)m_aEventSinkHelpers[i];
-                            if (((sinkHelper.m_ButtonUpDelegate != null) && sinkHelper.m_ButtonUpDelegate.Equals(value)))
+                            if (sinkHelper.m_ButtonUpDelegate != null && sinkHelper.m_ButtonUpDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                if ((count == 1))
+                                if (count == 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((m_ConnectionPoint));
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -186,13 +186,13 @@ namespace BriraDex
                         for (int i = 0; i < count; i++)
                         {
                             _IAxisJogDialEvents_SinkHelper sinkHelper = (_IAxisJogDialEvents_SinkHelper)m_aEventSinkHelpers[i];
-                            if (((sinkHelper.m_ShuttleMoveDelegate != null) && sinkHelper.m_ShuttleMoveDelegate.Equals(value)))
+                            if (sinkHelper.m_ShuttleMoveDelegate != null && sinkHelper.m_ShuttleMoveDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                if ((count == 1))
+                                if (count == 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((m_ConnectionPoint));
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -242,13 +242,13 @@ namespace BriraDex
                         for (int i = 0; i < count; i++)
                         {
                             _IAxisJogDialEvents_SinkHelper sinkHelper = (_IAxisJogDialEvents_SinkHelper)m_aEventSinkHelpers[i];
-                            if (((sinkHelper.m_JogMoveDelegate != null) && sinkHelper.m_JogMoveDelegate.Equals(value)))
+                            if (sinkHelper.m_JogMoveDelegate != null && sinkHelper.m_JogMoveDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                if ((count == 1))
+                                if (count == 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((m_ConnectionPoint));
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -298,13 +298,13 @@ namespace BriraDex
                         for (int i = 0; i < count; i++)
                         {
                             _IAxisJogDialEvents_SinkHelper sinkHelper = (_IAxisJogDialEvents_SinkHelper)m_aEventSinkHelpers[i];
-                            if (((sinkHelper.m_ErrorDelegate != null) && sinkHelper.m_ErrorDelegate.Equals(value)))
+                            if (sinkHelper.m_ErrorDelegate != null && sinkHelper.m_ErrorDelegate.Equals(value))
                             {
                                 m_aEventSinkHelpers.RemoveAt(i);
                                 m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
-                                if ((count == 1))
+                                if (count == 1)
                                 {
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject((m_ConnectionPoint));
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
                                     m_aEventSinkHelpers = null;
                                 }
@@ -328,9 +328,9 @@ namespace BriraDex
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             // FindConnectionPoint selects the connection point by this interface ID, so it must
             // stay byte for byte the same.
-            System.Guid tmp = new System.Guid(new byte[] {114, 162, 18, 79, 143, 141, 234, 72, 190, 194, 184, 159, 180, 74, 0, 175});
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out connectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(connectionPoint));
+            System.Guid iid = new System.Guid(new byte[] {114, 162, 18, 79, 143, 141, 234, 72, 190, 194, 184, 159, 180, 74, 0, 175});
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             // A fresh list is made each time, so sinks from before a full release are never
             // carried over.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -342,7 +342,7 @@ namespace BriraDex
         {
             // The source must implement IConnectionPointContainer. Otherwise the cast throws here,
             // at construction rather than at the first subscription.
-            m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(eventSource));
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)eventSource;
         }
         /// <summary>
         /// Advised sinks are left as they are here. Each one is unadvised only through its event's
