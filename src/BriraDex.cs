@@ -359,7 +359,7 @@ namespace BriraDex
     /// through the COM object.
     /// </summary>
     [ComImport()]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("EAF0CE54-D6BD-4D84-BD30-B02146944DEE")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("BriraDex._IAxisJogDialEvents\0\0")]
@@ -399,7 +399,7 @@ namespace BriraDex
 
     [ComImport()]
     [Guid("7CC50CF7-AB83-4DF7-80A9-CA43FB554BBB")]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ClassInterface(ClassInterfaceType.None)]
     public class AxisJogDialHandlerClass : IAxisJogDialHandler, AxisJogDialHandler
     {
@@ -432,7 +432,7 @@ namespace BriraDex
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("A087542B-DF45-4CCA-8E4D-8BE8BD243547")]
     [ComSourceInterfaces("BriraDex._IAxisJoystickEvents\0\0")]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class AxisJoystickClass : IAxisJoystick, AxisJoystick, _IAxisJoystickEvents_Event
     {
         
@@ -498,7 +498,7 @@ namespace BriraDex
     }
     
     [ComImport()]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("5C28E4D4-539F-4C9B-87EA-E483D9AF37A8")]
     [ClassInterface(ClassInterfaceType.None)]
     public class AxisJoystickHandlerClass : IAxisJoystickHandler, AxisJoystickHandler
@@ -544,7 +544,7 @@ namespace BriraDex
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("220265B4-F56A-497E-8EA8-B75DAD88A4A2")]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [ComSourceInterfaces("BriraDex._IAxisKeyPadEvents\0\0")]
     public class AxisKeyPadClass : IAxisKeyPad, AxisKeyPad, _IAxisKeyPadEvents_Event
     {
@@ -581,7 +581,7 @@ namespace BriraDex
     [ComImport()]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("7A72DE87-60CD-446E-9CE7-074DA5DA4FCF")]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class AxisKeyPadHandlerClass : IAxisKeyPadHandler, AxisKeyPadHandler
     {
         
@@ -625,7 +625,7 @@ namespace BriraDex
     /// </summary>
     [ComImport()]
     [Guid("B8A4B223-7E91-4FC6-97BD-DAA2E33A903E")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IAxisJogDial
     {
         
@@ -641,7 +641,7 @@ namespace BriraDex
     
     [ComImport()]
     [Guid("BAD45FCA-F430-4E35-874D-B0CDD06F9785")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IAxisJogDialHandler
     {
         
@@ -666,7 +666,7 @@ namespace BriraDex
     /// follow its dispatch numbering.
     /// </summary>
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("734363E5-427A-4D69-90AB-51D1451CA2C4")]
     public interface IAxisJoystick
     {
@@ -700,7 +700,7 @@ namespace BriraDex
     /// The same vtable-order rule applies. These six lookups must stay in their declared sequence.
     /// </summary>
     [ComImport()]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("45C79371-EDF2-4F9B-A927-25FFC2A9BDEF")]
     public interface IAxisJoystickHandler
     {

@@ -40,7 +40,7 @@ namespace BriraDex
     [ComImport()]
     [Guid("4F12A272-8D8F-48EA-BEC2-B89FB44A00AF")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibType(((short)(4096)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _IAxisJogDialEvents
     {
 
@@ -63,7 +63,7 @@ namespace BriraDex
     [ComImport()]
     [Guid("9BE025DF-EFB6-42AC-AADE-E57DDC13C4D5")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibType(((short)(4096)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _IAxisJoystickEvents
     {
 
@@ -86,7 +86,7 @@ namespace BriraDex
     [ComImport()]
     [Guid("788CB7CD-02F7-4414-9DB8-FC2904F30592")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibType(((short)(4096)))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _IAxisKeyPadEvents
     {
 
@@ -108,7 +108,7 @@ namespace BriraDex
     /// here, which it creates for that object.
     /// </summary>
     [ComEventInterface(typeof(_IAxisJogDialEvents), typeof(_IAxisJogDialEvents_EventProvider))]
-    [TypeLibType(((short)(16)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IAxisJogDialEvents_Event
     {
 
@@ -124,7 +124,7 @@ namespace BriraDex
     }
 
     [ComEventInterface(typeof(_IAxisJoystickEvents), typeof(_IAxisJoystickEvents_EventProvider))]
-    [TypeLibType(((short)(16)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IAxisJoystickEvents_Event
     {
 
@@ -140,7 +140,7 @@ namespace BriraDex
     }
 
     [ComEventInterface(typeof(_IAxisKeyPadEvents), typeof(_IAxisKeyPadEvents_EventProvider))]
-    [TypeLibType(((short)(16)))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IAxisKeyPadEvents_Event
     {
 
@@ -205,7 +205,7 @@ namespace BriraDex
     /// </summary>
     [ComImport()]
     [Guid("FE59B587-6520-4B27-AA20-9D642A1F2AA2")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IAxisKeyPad
     {
 
@@ -224,7 +224,7 @@ namespace BriraDex
 
     [ComImport()]
     [Guid("697277FC-2D0A-4DDB-B376-47517B6C51F6")]
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IAxisKeyPadHandler
     {
 
